@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class Vihlop : MonoBehaviour 
+{
+    public float acceleration;
+
+     public void Start() 
+    {
+        Main.Acceleration2 = acceleration;
+    }
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class Zabornik: MonoBehaviour 
+{
+    public float acceleration;
+
+     public void Start() 
+    {
+        Main.Acceleration3 = acceleration;
+    }
+}
