@@ -61,7 +61,7 @@ public class ScoreManager : MonoBehaviour
 	{
 		Init();
 
-		SetScore(username, scoreType, amount);
+		SetScore(username, scoreType, GetScore(username, scoreType) + amount);
 	}
 
 	public string[] GetPlayerNames()

@@ -697,6 +697,7 @@ public class Finish : MonoBehaviour
                         }
                          break;
                 }
+            Main.Money += Main.priz;
         }
             
         
