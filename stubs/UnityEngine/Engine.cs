@@ -12,7 +12,7 @@ namespace UnityEngine
 {
     public static class Engine
     {
-        public const float fixedStep = 0.02f;
+        internal const float fixedStep = 0.02f;
         internal static readonly List<GameObject> objects = new List<GameObject>();
         internal static bool loading;
         internal static double now;
@@ -20,7 +20,8 @@ namespace UnityEngine
         static readonly List<KeyValuePair<GameObject, Collider2D>> contacts = new List<KeyValuePair<GameObject, Collider2D>>();
         static readonly Dictionary<string, MethodInfo> messages = new Dictionary<string, MethodInfo>();
 
-        // One frame: Start where due (also for what those Starts switch on), FixedUpdate, the triggers' stays, Update, then the coroutines.
+        // One frame: Start where due (also for what those Starts switch on), FixedUpdate, the triggers'
+        // stays, Update, then the coroutines.
         public static void Frame()
         {
             Time.deltaTime = fixedStep;
