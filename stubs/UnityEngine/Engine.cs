@@ -24,7 +24,6 @@ namespace UnityEngine
         // stays, Update, then the coroutines.
         public static void Frame()
         {
-            Time.deltaTime = fixedStep;
             List<MonoBehaviour> due;
             while ((due = Behaviours().Where(b => !b.started).ToList()).Count > 0)
             {
