@@ -181,6 +181,12 @@ public class GarageTests : Game
         movecar.OtmenaColor();
         Assert.Equal(2, Main.Color);
         Assert.True(Shown("color2k2"));
+        movecar.PredprosmotrColor(4);
+        movecar.Colorchange();
+        movecar.PredprosmotrColor(1);
+        Assert.Equal("Недостаточно денег, вам нужно 15000 монет", Text("Colortext"));
+        movecar.OtmenaColor();
+        Assert.Equal(4, Main.Color);
         movecar.ClosePanelPokraska();
         Assert.False(Shown("PanelPOKRASKA"));
     }

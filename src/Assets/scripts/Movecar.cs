@@ -2098,6 +2098,7 @@ public class Movecar : MonoBehaviour
                 Colortext.text = "Not enough money, you need " + i.ToString() + " coins";
             }
 
+            curcolor = Main.Color;
             ButtonPodtvColor.SetActive(false);
         }
         ManagerObj();
