@@ -70,7 +70,7 @@ public class Main : MonoBehaviour
     static int instrument;// 10
     static int podiemn;// 11
     static int svarka;// 12
-    static int poiemnDvs;// 13
+    static int podiemnDvs;// 13
     static int kompressor;// 14
 
     // Состояния игры
@@ -117,7 +117,7 @@ public class Main : MonoBehaviour
 		if(PlayerPrefs.HasKey("instrument")){instrument = PlayerPrefs.GetInt("instrument");}
 		if(PlayerPrefs.HasKey("podiemn")){podiemn = PlayerPrefs.GetInt("podiemn");}
 		if(PlayerPrefs.HasKey("svarka")){svarka = PlayerPrefs.GetInt("svarka");}
-		if(PlayerPrefs.HasKey("poiemnDvs")){poiemnDvs = PlayerPrefs.GetInt("poiemnDvs");}
+		if(PlayerPrefs.HasKey("poiemnDvs")){podiemnDvs = PlayerPrefs.GetInt("poiemnDvs");}
 		if(PlayerPrefs.HasKey("kompressor")){kompressor = PlayerPrefs.GetInt("kompressor");}
 		if(PlayerPrefs.HasKey("trassa")){trassa = PlayerPrefs.GetInt("trassa");}
 
@@ -540,17 +540,17 @@ public class Main : MonoBehaviour
 	    }
     }
 	
-	public static int PoiemnDvs
+	public static int PodiemnDvs
     {
     	set
     	{
-    		poiemnDvs = value;    		
-    		PlayerPrefs.SetInt("poiemnDvs", poiemnDvs);
+    		podiemnDvs = value;    		
+    		PlayerPrefs.SetInt("poiemnDvs", podiemnDvs);
     	}
     	
 	    get
 	    {
-	    	return poiemnDvs;
+	    	return podiemnDvs;
 	    }
     }
 	

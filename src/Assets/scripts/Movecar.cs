@@ -473,7 +473,7 @@ public class Movecar : MonoBehaviour
                 {
                     BuySvarkaButtn.SetActive(false);
                 }
-                if (Main.PoiemnDvs < 1)
+                if (Main.PodiemnDvs < 1)
                 {
                     BuyPodiemnDvsButtn.SetActive(true);
                 }
@@ -600,7 +600,7 @@ public class Movecar : MonoBehaviour
                 {
                     BuyVihlopButton.SetActive(false);
                 }
-                if (Main.PoiemnDvs > 0)
+                if (Main.PodiemnDvs > 0)
                 {
                     if (Main.Dvs < 3)
                     {
@@ -878,7 +878,7 @@ public class Movecar : MonoBehaviour
                 break;
 
         }
-        switch (Main.PoiemnDvs)
+        switch (Main.PodiemnDvs)
         {
             case 0:
                 podiemnDvs.SetActive(false);
@@ -3472,7 +3472,7 @@ public class Movecar : MonoBehaviour
     {
 
         podiemnDvs.SetActive(true);
-        Main.PoiemnDvs++;
+        Main.PodiemnDvs++;
         Main.Money = Main.Money - i;
         Main.Garagfon++;
         ManagerObj();
