@@ -347,7 +347,7 @@ public class Movecar : MonoBehaviour
         ManagerObj();
     }
 
-    public void Gotrassa(int i)
+    public void Gotrassa(int trassa)
     {
         ManagerObj();
      if (Main.sound)
@@ -383,47 +383,47 @@ public class Movecar : MonoBehaviour
             CepiButton.SetActive(false);
             CloseCepiButton.SetActive(false);
         }
-        switch (i)
+        switch (trassa)
         {
             case 1:
                 trassaprefab1.SetActive(true);
-                Main.Trassa = i;
+                Main.Trassa = trassa;
                 Main.NT1++;
                 PanelVibortrass.SetActive(false);
                 break;
             case 2:
                 trassaprefab2.SetActive(true);
-                Main.Trassa = i;
+                Main.Trassa = trassa;
                 Main.NT2++;
                 PanelVibortrass.SetActive(false);
                 break;
             case 3:
                 trassaprefab3.SetActive(true);
-                Main.Trassa = i;
+                Main.Trassa = trassa;
                 Main.NT3++;
                 PanelVibortrass.SetActive(false);
                 break;
             case 4:
                 trassaprefab4.SetActive(true);
-                Main.Trassa = i;
+                Main.Trassa = trassa;
                 Main.NT4++;
                 PanelVibortrass.SetActive(false);
                 break;
             case 5:
                 trassaprefab5.SetActive(true);
-                Main.Trassa = i;
+                Main.Trassa = trassa;
                 Main.NT5++;
                 PanelVibortrass.SetActive(false);
                 break;
             case 6:
                 trassaprefab6.SetActive(true);
-                Main.Trassa = i;
+                Main.Trassa = trassa;
                 Main.NT6++;
                 PanelVibortrass.SetActive(false);
                 break;
             case 7:
                 trassaprefab7.SetActive(true);
-                Main.Trassa = i;
+                Main.Trassa = trassa;
                 Main.NT7++;
                 PanelVibortrass.SetActive(false);
                 break;
@@ -2063,7 +2063,7 @@ public class Movecar : MonoBehaviour
     }
     // Магазинские вещи
     // цвета и кузова
-    public void PredprosmotrColor(int y)
+    public void PredprosmotrColor(int color)
     {
         PanelPodtvColor.SetActive(true);
         i = 15000;
@@ -2080,7 +2080,7 @@ public class Movecar : MonoBehaviour
 
 
             curcolor = Main.Color;
-            Main.Color = y;
+            Main.Color = color;
             BuyColor1Button.SetActive(false);
             BuyColor2Button.SetActive(false);
             BuyColor3Button.SetActive(false);
@@ -3532,10 +3532,10 @@ public class Movecar : MonoBehaviour
         PanelKompresPodtv.SetActive(false);
     }
 
-    public void ClosePanelChekIn(int c)
+    public void ClosePanelChekIn(int chek)
     {
 
-        switch (c)
+        switch (chek)
         {
             case 1:
                 PanelChekIn.SetActive(false);
@@ -3588,9 +3588,9 @@ public class Movecar : MonoBehaviour
     }
 
     // выборы трассы и ее прохождения(высчитываем)
-    public void ViborUrovnyaSlognosti (int b)
+    public void ViborUrovnyaSlognosti (int trassa)
     {
-        switch (b)
+        switch (trassa)
         {
             case 1:
                 PanelVTrassa1.SetActive(true);
@@ -3617,9 +3617,9 @@ public class Movecar : MonoBehaviour
         }
         ManagerObj();
     }
-    public void UrovenSlognosti(int a)
+    public void UrovenSlognosti(int uroven)
     {
-        Main.Us = a;
+        Main.Us = uroven;
         ManagerObj();
     }
 
