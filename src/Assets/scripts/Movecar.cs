@@ -1628,7 +1628,7 @@ public class Movecar : MonoBehaviour
 
         if (target)
         {
-            Vector3 point = GetComponent<Camera>().WorldToViewportPoint(new Vector3(target.position.x, target.position.y, target.position.z));
+            Vector3 point = GetComponent<Camera>().WorldToViewportPoint(target.position);
             Vector3 delta = new Vector3(target.position.x - 1.5f, target.position.y, target.position.z) - GetComponent<Camera>().ViewportToWorldPoint(new Vector3(0.1f, 0.6f, point.z));
             Vector3 destination = transform.position + delta;
             transform.position = Vector3.SmoothDamp(transform.position, destination, ref velocity, dampTime);
