@@ -131,8 +131,8 @@ public class Movecar : MonoBehaviour
     WheelJoint2D[] wheelJoints;
     JointMotor2D frontWheel;
     JointMotor2D backWheel;
-    JointSuspension2D sus;
-    JointSuspension2D sus2;
+    JointSuspension2D frontSuspension;
+    JointSuspension2D backSuspension;
 
     [Header("параметры автомобиля")]
     public int curcolor;
@@ -338,8 +338,8 @@ public class Movecar : MonoBehaviour
         wheelJoints = Car.GetComponents<WheelJoint2D>();
         backWheel = wheelJoints[1].motor;
         frontWheel = wheelJoints[0].motor;
-        sus2 = wheelJoints[1].suspension;
-        sus = wheelJoints[0].suspension;
+        backSuspension = wheelJoints[1].suspension;
+        frontSuspension = wheelJoints[0].suspension;
         curpos = startpos;
         target = Car.transform;
         carSound = Car.GetComponents<AudioSource>();
@@ -1543,15 +1543,15 @@ public class Movecar : MonoBehaviour
             angleCar = angleCar - 360;
         }
 
-        sus.frequency = Main.Frequency;
-        sus.dampingRatio = Main.Dampratio;
-        sus2.frequency = Main.FrequencyBack;
-        sus2.dampingRatio = Main.DampratioBack;
+        frontSuspension.frequency = Main.Frequency;
+        frontSuspension.dampingRatio = Main.Dampratio;
+        backSuspension.frequency = Main.FrequencyBack;
+        backSuspension.dampingRatio = Main.DampratioBack;
 
         wheelJoints[0].motor = frontWheel;
         wheelJoints[1].motor = backWheel;
-        wheelJoints[0].suspension = sus;
-        wheelJoints[1].suspension = sus2;
+        wheelJoints[0].suspension = frontSuspension;
+        wheelJoints[1].suspension = backSuspension;
         wheelJoints[0].anchor = Main.frontanchor;
         wheelJoints[1].anchor = Main.backanchor;
 
