@@ -1,5 +1,5 @@
-// The garage's jobs: loading, saved progress, the garage, the shops, paint, stickers, help, sound,
-// language, the share reward, quit and more games; then the shop's rules.
+// What the player does in the garage: loading, saved progress, the garage, the shops, paint, stickers,
+// help, sound, language, the share reward, quit and more games; then the shop's rules.
 using System;
 using System.IO;
 using UnityEngine;

@@ -1,5 +1,5 @@
-// The race's jobs: track choice, driving, 4WD and chains, the timer, checkpoints, the finish and the
-// leaderboard; then the rules they rest on: the timer's stops, the penalty, the prize bands.
+// What the player does in a race: track choice, driving, 4WD and chains, the timer, checkpoints, the
+// finish and the leaderboard; then the rules they rest on: the timer's stops, the penalty, the prize bands.
 using System.Linq;
 using UnityEngine;
 using Xunit;
