@@ -23,6 +23,8 @@ public class GarageTests : Game
         Assert.Equal(0.51f, bar.fillAmount, 3);
         Assert.Equal("51%", text.text);
         Frames(100);
+        Assert.Equal(1f, bar.fillAmount);
+        Assert.Equal("100%", text.text);
         Assert.True(Scenes.objects.ContainsKey("MainCamera"));
         Assert.False(Scenes.objects.ContainsKey("imgbar"));
     }

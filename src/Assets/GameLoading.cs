@@ -12,6 +12,7 @@ public class GameLoading : MonoBehaviour
     {
         // начинаем загружать сцену с индексом 1
         async = SceneManager.LoadSceneAsync(1);
+        async.allowSceneActivation = false; // сцена покажется, когда анимация дойдёт до 100%
 
         //пока сцена загружается нужно обновлять
         //информацию каждый кадр
@@ -20,7 +21,7 @@ public class GameLoading : MonoBehaviour
             //пока сцена не загрузилась до конца
             // анимация в любом случае должна быть
             // доведена до 100%
-            if (async.progress < 0.9)
+            if (async.progress < 0.9f)
             {
                 // пока фактическая загрузка сцены до конца не завершена
                  if (progr < 0.9)
@@ -32,8 +33,9 @@ public class GameLoading : MonoBehaviour
             }
             else
             {
-                // если фактическая загрузка завершилась
-                progr = async.progress; // прогресс обновляем напрямую
+                // если фактическая загрузка завершилась, доводим анимацию до 100%
+                progr = Mathf.Clamp(progr + 0.01f, 0, 1);
+                async.allowSceneActivation = progr >= 1; // и только тогда показываем сцену
             }
             // обновляем прогрессбар и текст
             imgbar.fillAmount = progr;

@@ -208,6 +208,7 @@ namespace UnityEngine
     {
         public bool isDone { get; internal set; }
         public float progress { get; internal set; }
+        public bool allowSceneActivation { get; set; } = true;
     }
 
     public static class Application
@@ -254,7 +255,8 @@ namespace UnityEngine.SceneManagement
             return pending;
         }
 
-        // The load rises over some frames to 0.9, then the new scene takes the old one's place.
+        // The load rises over some frames to 0.9, then, once activation is allowed, the new scene takes
+        // the old one's place.
         internal static void Advance()
         {
             if (pending == null)
@@ -264,6 +266,10 @@ namespace UnityEngine.SceneManagement
             if (pending.progress < 0.9f)
             {
                 pending.progress = Math.Min(0.9f, pending.progress + 0.01f);
+                return;
+            }
+            if (!pending.allowSceneActivation)
+            {
                 return;
             }
             AsyncOperation done = pending;
